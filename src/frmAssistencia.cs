@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace ConexaoRemota
 {
-	public class frmAssistencia : Form
+	public partial class frmAssistencia : Form
 	{
 		private Cliente.TarefaAdicao _captura;
 		private bool _AtivouPrimeiraVez = false;
