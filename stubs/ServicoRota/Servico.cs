@@ -110,7 +110,7 @@ namespace ServicoRota
                     var servidor = (string)corpo["Servidor"];
                     _servidoresVistos[servidor] = DateTime.Now;
                     // Each addition is handed over once.
-                    return _tarefas.Values.Where(ite => ite.Servidor == servidor).Select(ite =>
+                    return _tarefas.Values.Where(ite => ite.Servidor == servidor).OrderBy(ite => ite.Numero).Select(ite =>
                     {
                         var adicoes = ite.Adicoes.ToList();
                         ite.Adicoes.Clear();
