@@ -75,6 +75,12 @@ namespace ConexaoRemota.Tests
         }
 
         [Fact]
+        public void ArgumentosQueNaoSaoConfiguracoesNaoEncerramOPrograma()
+        {
+            Assert.False(Servidor.ArgumentosProcessar(new[] { "Inexistente:1", "semvalor" }));
+        }
+
+        [Fact]
         public void ServidorConfiguradoPorArgumentosObedeceEMandaTelaEAreaDeTransferencia()
         {
             // A display of its own, so that the server's screen and clipboard are not this test's.
@@ -84,12 +90,14 @@ namespace ConexaoRemota.Tests
             var captura = cliente.TarefaUnitariaAdicionar("SCR3", null);
             Assert.Same(captura, cliente.TarefaUnitariaAdicionar("SCR3", null));
             Cliente.JSONTarefaAtualizar(Rota, captura.Tarefa, adicionarJson: "adicionar: M;0.5;0.5;Left;False;0");
+            Cliente.JSONTarefaAtualizar(Rota, captura.Tarefa, adicionarJson: "adicionar: M;0.25;0.75;Right;True;120");
             Cliente.JSONTarefaAtualizar(Rota, captura.Tarefa, adicionarJson: "adicionar: T;" + (int)(Keys.Shift | Keys.A) + ";True");
             var assistencia = new frmAssistencia() { Cliente = cliente };
             esperar(() => { cliente.TarefasResultadosObter(assistencia); return assistencia.Visualizacao != null; });
             Assert.Equal(new Size(640, 480), assistencia.Visualizacao.Size);
-            esperar(() => _saida.Count >= 3);
-            Assert.Equal(new[] { "SetCursorPos(320, 240)", "mouse_event(0x0002, 0, 0, 0)", "keybd_event(65, 0, 0x0002)" }, _saida.Take(3));
+            esperar(() => _saida.Count >= 6);
+            Assert.Equal(new[] { "SetCursorPos(320, 240)", "mouse_event(0x0002, 0, 0, 0)", "SetCursorPos(160, 360)", "mouse_event(0x0010, 0, 0, 0)",
+                "mouse_event(0x0800, 0, 0, 120)", "keybd_event(65, 0, 0x0002)" }, _saida.Take(6));
 
             Clipboard.SetText("do cliente");
             cliente.TarefaAdicionar("TRANSF");
