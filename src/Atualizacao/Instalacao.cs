@@ -21,7 +21,7 @@ namespace Atualizacao
         {
             var pasta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), programa);
             var origem = Path.GetDirectoryName(Application.ExecutablePath);
-            if (string.Equals(Path.GetFullPath(origem).TrimEnd(Path.DirectorySeparatorChar), Path.GetFullPath(pasta).TrimEnd(Path.DirectorySeparatorChar), StringComparison.OrdinalIgnoreCase))
+            if (string.Equals(Path.GetFullPath(origem), Path.GetFullPath(pasta), StringComparison.OrdinalIgnoreCase))
                 return false;
 
             Directory.CreateDirectory(pasta);
