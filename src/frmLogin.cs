@@ -106,8 +106,9 @@ namespace ConexaoRemota
             else
             if (Debugger.IsAttached)
             {
-                txtUsuario.Text = "garvetra";
-                txtSenha.Text = "SENHA_DESENVOLVIMENTO";
+                // Under the debugger, the developer's credentials come from the environment, not the code.
+                txtUsuario.Text = Environment.GetEnvironmentVariable("CONEXAOREMOTA_USUARIO");
+                txtSenha.Text = Environment.GetEnvironmentVariable("CONEXAOREMOTA_SENHA");
                 btnEntrar_Click(sender, e);
             }
         }
