@@ -20,7 +20,6 @@ namespace ConexaoRemota
 		private bool _AltPressionado = false;
 
 		private int _contador = 0;
-		private DateTime _momento = DateTime.Now;
 		private DateTime _momento10 = DateTime.Now;
 		private double _diferenca10 = 0;
 
@@ -61,10 +60,7 @@ namespace ConexaoRemota
 			{
 				_contador++;
 
-				double diferencaMomento = 0;
 				var momento = DateTime.Now;
-				diferencaMomento = (momento - _momento).TotalMilliseconds;
-				_momento = momento;
 				if (_contador % 10 == 0)
 				{
 					_diferenca10 = (momento - _momento10).TotalMilliseconds;
@@ -80,14 +76,7 @@ namespace ConexaoRemota
 				if (picVisualizacao.Image != null)
 					picVisualizacao.Image.Dispose();
 
-				try
-				{
-					picVisualizacao.Image = value;
-				}
-				catch (Exception)
-				{
-					throw;
-				}
+				picVisualizacao.Image = value;
 			}
 		}
 
@@ -103,8 +92,8 @@ namespace ConexaoRemota
 			if (picVisualizacao.Image == null)
 				return;
 
-			var aspectoControle = (double)picVisualizacao.Width / (double)picVisualizacao.Height;
-			var aspectoImagem = (double)picVisualizacao.Image.Width / (double)picVisualizacao.Image.Height;
+			var aspectoControle = (double)picVisualizacao.Width / picVisualizacao.Height;
+			var aspectoImagem = (double)picVisualizacao.Image.Width / picVisualizacao.Image.Height;
 
 			// PictureBox uses Zoom, so the image is letterboxed: it fills the height when the
 			// control is wider than the image's aspect, else the width.
@@ -121,10 +110,10 @@ namespace ConexaoRemota
 			}
 
 			double diferencaLargura = larguraImagem - picVisualizacao.Width;
-			double diferençaAltura = alturaImagem - picVisualizacao.Height;
+			double diferencaAltura = alturaImagem - picVisualizacao.Height;
 
 			double mouseX = MouseEvento.X + diferencaLargura / 2;
-			double mouseY = MouseEvento.Y + diferençaAltura / 2;
+			double mouseY = MouseEvento.Y + diferencaAltura / 2;
 
 			// Fraction of the drawn image under the pointer, 0..1 on each axis. Example: control
 			// 800x400, image 1600x1200 (aspect 1.33 < 2), so drawn 533x400 with 133 px bars each
