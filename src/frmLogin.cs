@@ -27,8 +27,6 @@ namespace ConexaoRemota
             var alturaIncrementar = alturaControlesIncremento * (confirmShow ? 1 : -1);
             lblConfirmacao.Visible = confirmShow;
             txtConfirmacao.Visible = confirmShow;
-            lblConfirmacao.Visible = confirmShow;
-            txtConfirmacao.Visible = confirmShow;
             Height += alturaIncrementar;
             lnkSenhaAlterar.Top = lnkSenhaAlterar.Top + alturaIncrementar;
             btnEntrar.Top = btnEntrar.Top + alturaIncrementar;
