@@ -16,12 +16,10 @@ namespace ConexaoRemota
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            bool instalar = false;
             // Installation runs only on a plain launch outside the debugger. When Instalar returns
             // true, this process exits.
             if (!System.Diagnostics.Debugger.IsAttached && (args == null || args.Length == 0)) {
-                instalar = Instalar();
-                if (instalar)
+                if (Instalar())
                     return;
             }
             // A first argument with one of these prefixes is kept from
@@ -58,8 +56,8 @@ namespace ConexaoRemota
                 {
                     // The first "usuario:" or "senha:" argument wins. The value is null when
                     // absent.
-                    var usuario = args.Where(ite => ite.StartsWith("usuario:")).Select(ite => ite.Substring(("usuario:").Length)).FirstOrDefault();
-                    var senha = args.Where(ite => ite.StartsWith("senha:")).Select(ite => ite.Substring(("senha:").Length)).FirstOrDefault();
+                    var usuario = args.Where(ite => ite.StartsWith("usuario:")).Select(ite => ite.Substring("usuario:".Length)).FirstOrDefault();
+                    var senha = args.Where(ite => ite.StartsWith("senha:")).Select(ite => ite.Substring("senha:".Length)).FirstOrDefault();
                     abrir(servidorSomenteIniciarSemLogin, usuario, senha);
                 }
             }
@@ -78,7 +76,7 @@ namespace ConexaoRemota
                 new Instalacao.Atalho() { Nome = Application.ProductName + " (Cliente)" }
                 , new Instalacao.Atalho() { Nome = Application.ProductName + " (Servidor)", Argumentos="servidor" }
             };
-            bool resultado = Instalacao.Instalar("ConexaoRemota", caminhoProgramaMascaras, "clienteservidor.zip", atalhos, (string configOrigem, string configDestino) =>
+            return Instalacao.Instalar("ConexaoRemota", caminhoProgramaMascaras, "clienteservidor.zip", atalhos, (string configOrigem, string configDestino) =>
             {
                 // Only a first install, with no destination config, asks for the managing user.
                 if (!File.Exists(configDestino))
@@ -99,7 +97,6 @@ namespace ConexaoRemota
                     }
                 }
             });
-            return resultado;
         }
     }
 }
